@@ -9,7 +9,7 @@ namespace Torritix.UnifiedAgent.ValnoLin
 {
     [Plugin("{E0BA3E98-2BA2-4F2C-959C-05DC8388683A}", "Unified Agent Torritix TechHub Settings", default(PluginOrderGroupType), Version = "1.0.0")]
     [Descriptor(Description = "Unified Agent Torritix TechHub Settings")]
-    [Publisher(Name="Torritix Inc", Website="https://torritix.example", Support="https//torritix.example")]
+    [Publisher(Name="Torritix Inc", Website="https://torritix.example", Support="https://torritix.example")]
     public class SettingsPlugin : IUnifiedAgentSettings
     {
         private const string pluginName = "Unified Agent Torritix TechHub Settings";
@@ -22,7 +22,7 @@ namespace Torritix.UnifiedAgent.ValnoLin
         private const string pluginDescription = "Unified Agent Torritix TechHub Settings";
         private const string publisherCompany = "Torritix Inc";
         private const string publisherWebsite = "https://torritix.example";
-        private const string publisherSupport = "https//torritix.example";
+        private const string publisherSupport = "https://torritix.example";
         private const string LogId = "Settings";
         public SettingsPlugin(IAgent agent)
         {
