@@ -33,7 +33,7 @@ namespace Torritix.UnifiedAgent.ValnoLin
             }
             Log log = agent.CreateLog(LogId, null);
             log.Trace("SettingsPlugin - Constructed");
-            log.Debug(String.Format("{0} - {1} {2}", "SettingsPlugin", "PipeName", PipeName.ToString()));
+            log.Debug("SettingsPlugin - PipeName " + PipeName);
             log.Debug("SettingsPlugin - CertificateStoreName " + CertificateStoreName);
         }
 
